@@ -856,6 +856,9 @@ namespace DJ_X100EditTool
         /// </summary>
         private void RowDelete(DataGridView Dgv, int Row)
         {
+            // The rows added below fill their cells, which raises CellValueChanged; the caller's
+            // ListRenumber clears this guard again.
+            ReadWrite = 200;
             if (Dgv == dataGridView1)
             {
                 // Ascending copy: each slot takes its successor before that successor is
@@ -912,8 +915,8 @@ namespace DJ_X100EditTool
 
         /// <summary>
         /// Inserts a blank row at Row and drops the row pushed past the end, so the grid keeps its
-        /// fixed length. In the arrays the last entry is lost, and slot Row keeps its old value,
-        /// duplicating Row + 1. A caller that has data for that slot overwrites it.
+        /// fixed length. In the arrays the last entry is lost, and slot Row is reset to the blank
+        /// value. A caller that has data for that slot overwrites it.
         /// </summary>
         private void RowAdd(DataGridView Dgv, int Row)
         {
@@ -934,6 +937,7 @@ namespace DJ_X100EditTool
                     CommData[i] = CommData[i - 1];
                     BankData[i] = BankData[i - 1];
                 }
+                SetBlankMem(Row);
             }
             else if (Dgv == dataGridView2)
             {
@@ -943,6 +947,7 @@ namespace DJ_X100EditTool
                 {
                     ScanData[i] = ScanData[i - 1];
                 }
+                ScanData[Row] = BlankScanData;
             }
             else if (Dgv == dataGridView3)
             {
@@ -953,6 +958,8 @@ namespace DJ_X100EditTool
                     ScanLinkNameSet(i, ScanLinkNameGet(i - 1));
                     ScanLinkDataSet(i, ScanLinkDataGet(i - 1));
                 }
+                ScanLinkNameSet(Row, "00000000000000000000000000000000");
+                ScanLinkDataSet(Row, "FFFFFFFFFFFFFFFF");
             }
             else if (Dgv == dataGridView4)
             {
@@ -963,6 +970,8 @@ namespace DJ_X100EditTool
                     BankLinkNameSet(i, BankLinkNameGet(i - 1));
                     BankLinkDataSet(i, BankLinkDataGet(i - 1));
                 }
+                BankLinkNameSet(Row, "00000000000000000000000000000000");
+                BankLinkDataSet(Row, "FFFFFFFF");
             }
         }
 
@@ -972,6 +981,8 @@ namespace DJ_X100EditTool
         /// </summary>
         private void ListRenumber(DataGridView Dgv)
         {
+            // The numbers are written with the grid handlers held off as well.
+            ReadWrite = 200;
             if (Dgv == dataGridView1)
             {
                 for (int i = 0; i < MaxMemoryCh; i++)
@@ -1016,8 +1027,8 @@ namespace DJ_X100EditTool
                 {
                     SetBankLinkSet(j);
                 }
-                ReadWrite = 0;
             }
+            ReadWrite = 0;
         }
 
         /// <summary>
