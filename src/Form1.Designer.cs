@@ -207,7 +207,9 @@ namespace DJ_X100EditTool
             this.tabControl1.Size = new System.Drawing.Size(884, 537);
             this.tabControl1.TabIndex = 1;
             this.tabPage1.Controls.Add(this.dataGridView1);
+            this.tabPage1.Location = new System.Drawing.Point(4, 22);
             this.tabPage1.Name = "tabPage1";
+            this.tabPage1.Size = new System.Drawing.Size(876, 511);
             this.tabPage1.TabIndex = 0;
             this.tabPage1.Text = "メモリーチャンネル";
             this.tabPage1.UseVisualStyleBackColor = true;
@@ -233,6 +235,7 @@ namespace DJ_X100EditTool
             this.dataGridView1.Name = "dataGridView1";
             this.dataGridView1.RowHeadersVisible = false;
             this.dataGridView1.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.dataGridView1.Size = new System.Drawing.Size(876, 511);
             this.dataGridView1.TabIndex = 0;
             this.dataGridView1.CellBeginEdit += new System.Windows.Forms.DataGridViewCellCancelEventHandler(this.dataGridView1_CellBeginEdit);
             this.dataGridView1.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView1_CellContentClick);
@@ -285,7 +288,9 @@ namespace DJ_X100EditTool
             this.ColumnTone.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             this.ColumnTone.Width = 55;
             this.tabPage2.Controls.Add(this.dataGridView2);
+            this.tabPage2.Location = new System.Drawing.Point(4, 22);
             this.tabPage2.Name = "tabPage2";
+            this.tabPage2.Size = new System.Drawing.Size(876, 511);
             this.tabPage2.TabIndex = 1;
             this.tabPage2.Text = "スキャンプログラム";
             this.tabPage2.UseVisualStyleBackColor = true;
@@ -309,6 +314,7 @@ namespace DJ_X100EditTool
             this.dataGridView2.Name = "dataGridView2";
             this.dataGridView2.RowHeadersVisible = false;
             this.dataGridView2.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.dataGridView2.Size = new System.Drawing.Size(876, 511);
             this.dataGridView2.TabIndex = 0;
             this.dataGridView2.CellBeginEdit += new System.Windows.Forms.DataGridViewCellCancelEventHandler(this.dataGridView2_CellBeginEdit);
             this.dataGridView2.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView2_CellContentClick);
@@ -349,7 +355,9 @@ namespace DJ_X100EditTool
             this.dataGridViewTextBoxColumn5.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             this.dataGridViewTextBoxColumn5.Width = 120;
             this.tabPage3.Controls.Add(this.dataGridView4);
+            this.tabPage3.Location = new System.Drawing.Point(4, 22);
             this.tabPage3.Name = "tabPage3";
+            this.tabPage3.Size = new System.Drawing.Size(876, 511);
             this.tabPage3.TabIndex = 2;
             this.tabPage3.Text = "バンクリンク";
             this.tabPage3.UseVisualStyleBackColor = true;
@@ -368,6 +376,7 @@ namespace DJ_X100EditTool
             this.dataGridView4.Name = "dataGridView4";
             this.dataGridView4.RowHeadersVisible = false;
             this.dataGridView4.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.dataGridView4.Size = new System.Drawing.Size(876, 511);
             this.dataGridView4.TabIndex = 0;
             this.dataGridView4.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView4_CellClick);
             this.dataGridView4.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView4_CellContentClick);
@@ -392,7 +401,9 @@ namespace DJ_X100EditTool
             this.dataGridViewTextBoxColumn12.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             this.dataGridViewTextBoxColumn12.Width = 120;
             this.tabPage4.Controls.Add(this.dataGridView3);
+            this.tabPage4.Location = new System.Drawing.Point(4, 22);
             this.tabPage4.Name = "tabPage4";
+            this.tabPage4.Size = new System.Drawing.Size(876, 511);
             this.tabPage4.TabIndex = 3;
             this.tabPage4.Text = "リンクスキャン";
             this.tabPage4.UseVisualStyleBackColor = true;
@@ -411,6 +422,7 @@ namespace DJ_X100EditTool
             this.dataGridView3.Name = "dataGridView3";
             this.dataGridView3.RowHeadersVisible = false;
             this.dataGridView3.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.dataGridView3.Size = new System.Drawing.Size(876, 511);
             this.dataGridView3.TabIndex = 0;
             this.dataGridView3.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView3_CellClick);
             this.dataGridView3.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView3_CellContentClick);
@@ -469,7 +481,7 @@ namespace DJ_X100EditTool
             // 
             // timer2
             // 
-            this.timer2.Interval = 20;
+            this.timer2.Interval = 10;
             this.timer2.Tick += new System.EventHandler(this.timer2_Tick);
             // 
             // serialPort1

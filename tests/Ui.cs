@@ -77,24 +77,47 @@ public sealed class Ui : IDisposable
     }
 
     /// <summary>
-    /// Runs Act on the next modal window (a dialog or a message box) once it is open; its text is
-    /// kept in Shown.
+    /// Runs each action in turn on the next modal window (a dialog or a message box) once it is
+    /// open; the texts of the windows handled are kept in Shown.
     /// </summary>
-    public static string Shown;
-    public static void Answer(Action<Form> Act)
+    public static System.Collections.Generic.List<string> Shown = new System.Collections.Generic.List<string>();
+    public static void Answer(params Action<Form>[] Acts)
     {
+        Shown.Clear();
+        var Todo = new System.Collections.Generic.Queue<Action<Form>>(Acts);
+        Form Last = null;
         Timer Tm = new Timer { Interval = 50 };
         Tm.Tick += (s, e) =>
         {
-            Form Dlg = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
+            Form Dlg = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && f != Last);
             if (Dlg != null)
             {
-                Tm.Stop();
-                Shown = Dlg.Text + "|" + string.Join("|", Controls(Dlg).Select(c => c.Text));
-                Act(Dlg);
+                Last = Dlg;
+                // Mono's message box draws its text itself and keeps it in a field of its own.
+                var Own = Dlg.GetType().GetFields(All & ~BindingFlags.Static).Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(Dlg));
+                Shown.Add(Dlg.Text + "|" + string.Join("|", Controls(Dlg).Select(c => c.Text).Concat(Own)));
+                Todo.Dequeue()(Dlg);
+                if (Todo.Count == 0)
+                {
+                    Tm.Stop();
+                }
             }
         };
         Tm.Start();
+    }
+
+    /// <summary>
+    /// Runs the message loop until Done holds or the seconds run out.
+    /// </summary>
+    public static bool Wait(Func<bool> Done, int Seconds)
+    {
+        DateTime End = DateTime.Now.AddSeconds(Seconds);
+        while (!Done() && DateTime.Now < End)
+        {
+            Application.DoEvents();
+            System.Threading.Thread.Sleep(2);
+        }
+        return Done();
     }
 
     public static System.Collections.Generic.IEnumerable<Control> Controls(Control C) => C.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Controls(c)));
