@@ -84,9 +84,10 @@ namespace DJ_X100EditTool
             }
             for (int k = 0; k < 4; k++)
             {
-                BankLinkData[k >> 1] = work1[MaxMemoryCh + 60].Substring((k & 1) << 7, 128);
                 ScanLinkData[k] = work1[MaxMemoryCh + 61 + (k >> 1)].Substring((k & 1) << 7, 128);
             }
+            BankLinkData[0] = work1[MaxMemoryCh + 60].Substring(0, 128);
+            BankLinkData[1] = work1[MaxMemoryCh + 60].Substring(128, 128);
             ListAllSet();
             FileName = openFileDialog1.FileName;
             DispFileName = Path.GetFileNameWithoutExtension(FileName);

@@ -488,6 +488,10 @@ namespace DJ_X100EditTool
             // 
             this.serialPort1.BaudRate = 115200;
             // 
+            // saveFileDialog1
+            // 
+            this.saveFileDialog1.Filter = "X100データファイル (*.dan)|*.dan";
+            // 
             // openFileDialog1
             // 
             this.openFileDialog1.Filter = "X100データファイル (*.dan;*.dat)|*.dan;*.dat";
