@@ -78,6 +78,10 @@ namespace DJ_X100EditTool
 
         private void GridDataEdit(int Row, string c1, string c2, string c3, string c4, string c5, string c6, string c7, string c8, string c9, string c10)
         {
+            // Mono raises CellValueChanged for every cell write, so the grid handlers are held off
+            // here whatever the caller has set.
+            int work0 = ReadWrite;
+            ReadWrite = 200;
             DataGridViewCellCollection work1 = dataGridView1.Rows[Row].Cells;
             work1[1].Value = c1;
             work1[2].Value = c2;
@@ -89,10 +93,15 @@ namespace DJ_X100EditTool
             work1[8].Value = c8;
             work1[9].Value = c9;
             work1[10].Value = c10;
+            ReadWrite = work0;
         }
 
         private void ScanDataEdit(int Row, string c1, string c2, string c3, string c4, string c5, string c6, string c7, string c8)
         {
+            // Mono raises CellValueChanged for every cell write, so the grid handlers are held off
+            // here whatever the caller has set.
+            int work0 = ReadWrite;
+            ReadWrite = 200;
             DataGridViewCellCollection work1 = dataGridView2.Rows[Row].Cells;
             work1[1].Value = c1;
             work1[2].Value = c2;
@@ -102,6 +111,7 @@ namespace DJ_X100EditTool
             work1[6].Value = c6;
             work1[7].Value = c7;
             work1[8].Value = c8;
+            ReadWrite = work0;
         }
 
         /// <summary>
@@ -182,9 +192,12 @@ namespace DJ_X100EditTool
                     work2 += (char)('A' + b);
                 }
             }
+            int work0 = ReadWrite;
+            ReadWrite = 200;
             dataGridView4[1, k].Value = work1 == "" ? "ﾊﾞﾝｸﾘﾝｸ-" + (k + 1).ToString("D2") : work1;
             dataGridView4[2, k].Value = "設定";
             dataGridView4[3, k].Value = work2;
+            ReadWrite = work0;
         }
 
         /// <summary>
@@ -202,9 +215,12 @@ namespace DJ_X100EditTool
                     work2 += (work2 == "" ? "" : ",") + ScanNameGet(j);
                 }
             }
+            int work0 = ReadWrite;
+            ReadWrite = 200;
             dataGridView3[1, k].Value = work1 == "" ? "ﾘﾝｸｽｷｬﾝ-" + (k + 1).ToString("D2") : work1;
             dataGridView3[2, k].Value = "設定";
             dataGridView3[3, k].Value = work2;
+            ReadWrite = work0;
         }
 
         /// <summary>
