@@ -64,8 +64,8 @@ namespace DJ_X100EditTool
 
 
         /// <summary>
-        /// MemWriteType is read after Form7 closes. Zero or less means no write, so the port that
-        /// was just opened is closed again.
+        /// MemWriteType is read after Form7 closes. Zero or less, or No at the question, means no
+        /// write, so the port that was just opened is closed again.
         /// </summary>
         private void 書き込みToolStripMenuItem_Click(object sender, EventArgs e)
         {
@@ -103,6 +103,10 @@ namespace DJ_X100EditTool
                         // The state flags above are set before sending, since the reply may arrive
                         // as soon as the command goes out.
                         ComTxStr("AL~WHOEX");
+                    }
+                    else
+                    {
+                        ComPortClose();
                     }
                 }
                 else

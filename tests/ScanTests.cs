@@ -7,15 +7,6 @@ public class ScanTests
 {
     static string[] Row(DataGridView G, int Row) => Enumerable.Range(1, G.ColumnCount - 1).Select(c => (string)G[c, Row].Value).ToArray();
 
-    /// <summary>
-    /// Picks Item in the dialog's list (Form8, Form9) and presses OK.
-    /// </summary>
-    public static void Choose(Form Dlg, string Item)
-    {
-        Ui.Controls(Dlg).OfType<ListBox>().Single().SelectedItem = Item;
-        Ui.Press(Dlg, "OK");
-    }
-
     [Fact]
     public void FrequenciesMakeChangeAndEmptyAProgram()
     {
@@ -82,11 +73,11 @@ public class ScanTests
         {
             var G = U.Tab(1);
             Ui.Type(G, 1, 0, "145.5");
-            Ui.Answer(d => Choose(d, "AM"));
+            Ui.Answer(d => Ui.Choose(d, "AM"));
             Ui.Click(G, 4, 0);
             Ui.Answer(d => Ui.Press(d, "キャンセル"));
             Ui.Click(G, 4, 0);
-            Ui.Answer(d => Choose(d, "12.50k"));
+            Ui.Answer(d => Ui.Choose(d, "12.50k"));
             Ui.Click(G, 5, 0);
             Ui.Click(G, 6, 0);
             Assert.Equal(new[] { "AM", "12.50k", "○" }, Row(G, 0).Skip(3).Take(3));
@@ -127,7 +118,7 @@ public class ScanTests
                 Ui.Type(G, 1, i, "145." + i);
             }
             U.Select(G, 0, 3);
-            Ui.Answer(d => Choose(d, "NFM"));
+            Ui.Answer(d => Ui.Choose(d, "NFM"));
             Ui.Click(G, 4, 1);
             Assert.Equal(new[] { "NFM", "NFM", "NFM", "FM" }, Enumerable.Range(0, 4).Select(i => G[4, i].Value));
             Assert.All(Enumerable.Range(0, 3), i => Assert.Equal("01", Form1.ScanData[i].Substring(16, 2)));

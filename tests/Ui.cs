@@ -80,6 +80,7 @@ public sealed class Ui : IDisposable
     /// Runs each action in turn on the next modal window (a dialog or a message box) once it is
     /// open; the texts of the windows handled are kept in Shown.
     /// </summary>
+    static Exception Failure;
     public static System.Collections.Generic.List<string> Shown = new System.Collections.Generic.List<string>();
     public static void Answer(params Action<Form>[] Acts)
     {
@@ -96,7 +97,15 @@ public sealed class Ui : IDisposable
                 // Mono's message box draws its text itself and keeps it in a field of its own.
                 var Own = Dlg.GetType().GetFields(All & ~BindingFlags.Static).Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(Dlg));
                 Shown.Add(Dlg.Text + "|" + string.Join("|", Controls(Dlg).Select(c => c.Text).Concat(Own)));
-                Todo.Dequeue()(Dlg);
+                try
+                {
+                    Todo.Dequeue()(Dlg);
+                }
+                catch (Exception Ex)
+                {
+                    Failure = Ex;
+                    Dlg.DialogResult = DialogResult.Cancel;
+                }
                 if (Todo.Count == 0)
                 {
                     Tm.Stop();
@@ -122,6 +131,15 @@ public sealed class Ui : IDisposable
 
     public static System.Collections.Generic.IEnumerable<Control> Controls(Control C) => C.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Controls(c)));
 
+    /// <summary>
+    /// Picks Item in the dialog's list (Form8, Form9) and presses OK.
+    /// </summary>
+    public static void Choose(Form Dlg, string Item)
+    {
+        Ui.Controls(Dlg).OfType<ListBox>().Single().SelectedItem = Item;
+        Ui.Press(Dlg, "OK");
+    }
+
     public static void Press(Form Dlg, string Text) => Controls(Dlg).OfType<Button>().First(b => b.Text == Text).PerformClick();
 
     /// <summary>
@@ -144,5 +162,11 @@ public sealed class Ui : IDisposable
     {
         F.Close();
         F.Dispose();
+        Exception Ex = Failure;
+        Failure = null;
+        if (Ex != null)
+        {
+            throw new Exception("A dialog's answer failed", Ex);
+        }
     }
 }
