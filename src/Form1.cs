@@ -1037,7 +1037,8 @@ namespace DJ_X100EditTool
 
         /// <summary>
         /// A row index past the end is clamped to the last row. CurrentCell is set as well so the
-        /// keyboard position follows the selection.
+        /// keyboard position follows the selection; a current cell already on that row (Mono makes
+        /// the clicked cell current before CellMouseDown) keeps its column, so it can be edited.
         /// </summary>
         private void RowSelect(DataGridView Dgv, int Row)
         {
@@ -1047,7 +1048,7 @@ namespace DJ_X100EditTool
             }
             Dgv.ClearSelection();
             Dgv.Rows[Row].Selected = true;
-            Dgv.CurrentCell = Dgv[0, Row];
+            Dgv.CurrentCell = Dgv[Dgv.CurrentCell != null && Dgv.CurrentCell.RowIndex == Row ? Dgv.CurrentCell.ColumnIndex : 0, Row];
         }
 
         /// <summary>

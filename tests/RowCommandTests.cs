@@ -117,6 +117,20 @@ public class RowCommandTests
     }
 
     [Fact]
+    public void AClickedCellStaysCurrentSoItCanBeTypedInto()
+    {
+        using (Ui U = new Ui())
+        {
+            var G = U.Tab(0);
+            // Mono makes the clicked cell current before it raises CellMouseDown.
+            G.CurrentCell = G[2, 4];
+            Ui.Raise(G, "CellMouseDown", new System.Windows.Forms.DataGridViewCellMouseEventArgs(2, 4, 0, 0, new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.Left, 1, 0, 0, 0)));
+            Assert.Equal(2, G.CurrentCell.ColumnIndex);
+            Assert.True(G.Rows[4].Selected);
+        }
+    }
+
+    [Fact]
     public void PasteNeedsACopyAndStopsAtTheLastRow()
     {
         using (Ui U = new Ui())
