@@ -78,39 +78,26 @@ namespace DJ_X100EditTool
 
         private void GridDataEdit(int Row, string c1, string c2, string c3, string c4, string c5, string c6, string c7, string c8, string c9, string c10)
         {
-            // Mono raises CellValueChanged for every cell write, so the grid handlers are held off
-            // here whatever the caller has set.
-            int work0 = ReadWrite;
-            ReadWrite = 200;
-            DataGridViewCellCollection work1 = dataGridView1.Rows[Row].Cells;
-            work1[1].Value = c1;
-            work1[2].Value = c2;
-            work1[3].Value = c3;
-            work1[4].Value = c4;
-            work1[5].Value = c5;
-            work1[6].Value = c6;
-            work1[7].Value = c7;
-            work1[8].Value = c8;
-            work1[9].Value = c9;
-            work1[10].Value = c10;
-            ReadWrite = work0;
+            RowEdit(dataGridView1, Row, c1, c2, c3, c4, c5, c6, c7, c8, c9, c10);
         }
 
         private void ScanDataEdit(int Row, string c1, string c2, string c3, string c4, string c5, string c6, string c7, string c8)
         {
-            // Mono raises CellValueChanged for every cell write, so the grid handlers are held off
-            // here whatever the caller has set.
+            RowEdit(dataGridView2, Row, c1, c2, c3, c4, c5, c6, c7, c8);
+        }
+
+        /// <summary>
+        /// Writes the cells of a row from column 1 on. Mono raises CellValueChanged for every cell
+        /// write, so the grid handlers are held off here whatever the caller has set.
+        /// </summary>
+        private void RowEdit(DataGridView Dgv, int Row, params string[] Cells)
+        {
             int work0 = ReadWrite;
             ReadWrite = 200;
-            DataGridViewCellCollection work1 = dataGridView2.Rows[Row].Cells;
-            work1[1].Value = c1;
-            work1[2].Value = c2;
-            work1[3].Value = c3;
-            work1[4].Value = c4;
-            work1[5].Value = c5;
-            work1[6].Value = c6;
-            work1[7].Value = c7;
-            work1[8].Value = c8;
+            for (int c = 0; c < Cells.Length; c++)
+            {
+                Dgv[c + 1, Row].Value = Cells[c];
+            }
             ReadWrite = work0;
         }
 
@@ -192,12 +179,7 @@ namespace DJ_X100EditTool
                     work2 += (char)('A' + b);
                 }
             }
-            int work0 = ReadWrite;
-            ReadWrite = 200;
-            dataGridView4[1, k].Value = work1 == "" ? "ﾊﾞﾝｸﾘﾝｸ-" + (k + 1).ToString("D2") : work1;
-            dataGridView4[2, k].Value = "設定";
-            dataGridView4[3, k].Value = work2;
-            ReadWrite = work0;
+            RowEdit(dataGridView4, k, work1 == "" ? "ﾊﾞﾝｸﾘﾝｸ-" + (k + 1).ToString("D2") : work1, "設定", work2);
         }
 
         /// <summary>
@@ -215,12 +197,7 @@ namespace DJ_X100EditTool
                     work2 += (work2 == "" ? "" : ",") + ScanNameGet(j);
                 }
             }
-            int work0 = ReadWrite;
-            ReadWrite = 200;
-            dataGridView3[1, k].Value = work1 == "" ? "ﾘﾝｸｽｷｬﾝ-" + (k + 1).ToString("D2") : work1;
-            dataGridView3[2, k].Value = "設定";
-            dataGridView3[3, k].Value = work2;
-            ReadWrite = work0;
+            RowEdit(dataGridView3, k, work1 == "" ? "ﾘﾝｸｽｷｬﾝ-" + (k + 1).ToString("D2") : work1, "設定", work2);
         }
 
         /// <summary>
