@@ -172,9 +172,10 @@ namespace DJ_X100EditTool
         {
             string work1 = HexText(BankLinkNameGet(k));
             string work2 = "";
+            string work3 = BankLinkDataGet(k);
             for (int b = 0; b < 26; b++)
             {
-                if (MaskBit(BankLinkDataGet(k), b))
+                if (MaskBit(work3, b))
                 {
                     work2 += (char)('A' + b);
                 }
@@ -190,9 +191,10 @@ namespace DJ_X100EditTool
         {
             string work1 = HexText(ScanLinkNameGet(k));
             string work2 = "";
+            string work3 = ScanLinkDataGet(k);
             for (int j = 0; j < 50; j++)
             {
-                if (MaskBit(ScanLinkDataGet(k), j))
+                if (MaskBit(work3, j))
                 {
                     work2 += (work2 == "" ? "" : ",") + ScanNameGet(j);
                 }
@@ -314,8 +316,16 @@ namespace DJ_X100EditTool
 
         private void ListFocus()
         {
+            TabGrid().Focus();
+        }
+
+        /// <summary>
+        /// The grid of the current tab: tab 2 holds dataGridView4 and tab 3 dataGridView3.
+        /// </summary>
+        private DataGridView TabGrid()
+        {
             DataGridView[] work1 = { dataGridView1, dataGridView2, dataGridView4, dataGridView3 };
-            work1[tabControl1.SelectedIndex].Focus();
+            return work1[tabControl1.SelectedIndex];
         }
 
         private void StatusPanelPosSet()
@@ -399,14 +409,14 @@ namespace DJ_X100EditTool
                 Array.Copy(work2[k + work3], work2[k], work2[k].Length);
                 Array.Copy(work2[k + work3 * 2], work2[k + work3], work2[k].Length);
             }
-            DataGridView[] work4 = { dataGridView1, dataGridView2, dataGridView4, dataGridView3 };
-            ListRenumber(work4[tabControl1.SelectedIndex]);
-            ReadWrite = 200;
-            for (int i = 0; i < MaxMemoryCh && tabControl1.SelectedIndex == 0; i++)
+            ListRenumber(TabGrid());
+            if (tabControl1.SelectedIndex == 0)
             {
-                SetListData(i);
+                for (int i = 0; i < MaxMemoryCh; i++)
+                {
+                    SetListData(i);
+                }
             }
-            ReadWrite = 0;
             DispEdited = DispEditedStr;
             TitleSet();
         }
