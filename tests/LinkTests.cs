@@ -62,6 +62,7 @@ public class LinkTests
             Ui.Answer(d =>
             {
                 Assert.False(Check(d, "02").Enabled);
+                Assert.Equal(new[] { "01 ﾌﾟﾛｸﾞﾗﾑ-01", "02", "03 Air" }.Concat(Enumerable.Range(4, 47).Select(n => n.ToString("D2"))), Ui.Controls(d).OfType<CheckBox>().Select(c => c.Text));
                 Check(d, "01").Checked = true;
                 Check(d, "03").Checked = true;
                 Ui.Press(d, "OK");

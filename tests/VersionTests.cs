@@ -23,7 +23,7 @@ public class VersionTests
             {
                 Version(U, "0");
                 U.Menu("バージョン");
-                Assert.Contains("DJ_X100EditTool\nバージョン 1.0.0", Ui.Shown[0]);
+                Assert.EndsWith("|DJ_X100EditTool\nバージョン 1.0.0", Ui.Shown[0]);
                 Assert.EndsWith("[受信機タイプ 0]", U.F.Text);
                 foreach (string Type in new[] { "0", "2", "3" })
                 {
