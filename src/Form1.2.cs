@@ -148,7 +148,7 @@ namespace DJ_X100EditTool
                 else if (e.ColumnIndex == 2)
                 {
                     // An empty, zero or rejected end frequency is replaced on screen by the start
-                    // frequency.
+                    // frequency; a zero end of a program takes the start in ScanData too.
                     if (dataGridView2[e.ColumnIndex, e.RowIndex].Value == null)
                     {
                         if (ReadWrite != 999)
@@ -193,10 +193,12 @@ namespace DJ_X100EditTool
                             }
                             else
                             {
+                                ScanData[e.RowIndex] = DefaultScanData;
                                 string work2 = StrFreqHex(work1);
                                 // The end frequency lives in chars 8-15, in the same byte-reversed
-                                // form as the start.
-                                ScanData[e.RowIndex] = ScanData[e.RowIndex].Substring(0, 8) + work2.Substring(6, 2) + work2.Substring(4, 2) + work2.Substring(2, 2) + work2.Substring(0, 2) + ScanData[e.RowIndex].Substring(16, ScanData[e.RowIndex].Length - 16);
+                                // form as the start. On a blank row it fills the start as well, and
+                                // the rest comes from DefaultScanData, as the cells below show.
+                                ScanData[e.RowIndex] = work2.Substring(6, 2) + work2.Substring(4, 2) + work2.Substring(2, 2) + work2.Substring(0, 2) + work2.Substring(6, 2) + work2.Substring(4, 2) + work2.Substring(2, 2) + work2.Substring(0, 2) + ScanData[e.RowIndex].Substring(16, ScanData[e.RowIndex].Length - 16);
                                 if (ReadWrite != 999)
                                 {
                                     ReadWrite = 200;
@@ -217,6 +219,7 @@ namespace DJ_X100EditTool
                                     ReadWrite = 200;
                                 }
                                 dataGridView2[e.ColumnIndex, e.RowIndex].Value = dataGridView2[e.ColumnIndex - 1, e.RowIndex].Value;
+                                ScanData[e.RowIndex] = ScanData[e.RowIndex].Substring(0, 8) + ScanData[e.RowIndex].Substring(0, 8) + ScanData[e.RowIndex].Substring(16, ScanData[e.RowIndex].Length - 16);
                                 if (ReadWrite != 999)
                                 {
                                     ReadWrite = 0;

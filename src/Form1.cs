@@ -356,111 +356,120 @@ namespace DJ_X100EditTool
             // text outside ASCII comes back altered.
             StreamWriter sw = new StreamWriter(WriteFileName, false, Encoding.GetEncoding("SHIFT_JIS"));
 
-            dataGridView1.EndEdit();
-            dataGridView2.EndEdit();
-            dataGridView3.EndEdit();
-            dataGridView4.EndEdit();
-            StatusPanelPosSet();
-            label1.Text = "ファイル書き込み中...";
-            progressBar1.Value = 0;
-            panel1.Visible = true;
-            panel1.Height = 80;
-            label2.Visible = false;
-            label3.Visible = false;
-            timer2.Enabled = false;
-            // The tabs and menu are disabled before the loops because DoEvents lets queued input
-            // run; this way the arrays cannot be edited while they are being written.
-            tabControl1.Enabled = false;
-            menuStrip1.Enabled = false;
-            for (int i = 0; i < MaxMemoryCh; i++)
+            try
             {
-                // Frequency, bank, name and comm are joined with no separator, so a reader has to
-                // split the line by field width.
-                TxStr = FreqData[i] + BankData[i] + NameData[i] + CommData[i];
-                // With FileEncryp set, each whole line goes through StringEncryp after joining, so
-                // a reader has to undo it per line before splitting fields.
+                dataGridView1.EndEdit();
+                dataGridView2.EndEdit();
+                dataGridView3.EndEdit();
+                dataGridView4.EndEdit();
+                StatusPanelPosSet();
+                label1.Text = "ファイル書き込み中...";
+                progressBar1.Value = 0;
+                panel1.Visible = true;
+                panel1.Height = 80;
+                label2.Visible = false;
+                label3.Visible = false;
+                timer2.Enabled = false;
+                // The tabs and menu are disabled before the loops because DoEvents lets queued input
+                // run; this way the arrays cannot be edited while they are being written.
+                tabControl1.Enabled = false;
+                menuStrip1.Enabled = false;
+                for (int i = 0; i < MaxMemoryCh; i++)
+                {
+                    // Frequency, bank, name and comm are joined with no separator, so a reader has to
+                    // split the line by field width.
+                    TxStr = FreqData[i] + BankData[i] + NameData[i] + CommData[i];
+                    // With FileEncryp set, each whole line goes through StringEncryp after joining, so
+                    // a reader has to undo it per line before splitting fields.
+                    if (FileEncryp == true)
+                    {
+                        TxStr = StringEncryp(TxStr);
+                    }
+                    sw.WriteLine(TxStr);
+                    // Progress is the line index over the total line count MaxMemoryCh + 63. The later
+                    // loops add their starting offsets (MaxMemoryCh, +50, +54, +57, +60, +61), so the
+                    // bar keeps rising. Example: the first scan line gives 100 * MaxMemoryCh /
+                    // (MaxMemoryCh + 63).
+                    progressBar1.Value = 100 * i / (MaxMemoryCh + 63);
+                    Application.DoEvents();
+                }
+                for (int i = 0; i < 50; i++)
+                {
+                    TxStr = ScanData[i];
+                    if (FileEncryp == true)
+                    {
+                        TxStr = StringEncryp(TxStr);
+                    }
+                    sw.WriteLine(TxStr);
+                    progressBar1.Value = 100 * (i + MaxMemoryCh) / (MaxMemoryCh + 63);
+                    Application.DoEvents();
+                }
+                for (int i = 0; i < 4; i++)
+                {
+                    // Two names go on each line: BankName 0 and 1 on the first line, up to 6 and 7 on
+                    // the fourth.
+                    TxStr = BankName[i * 2] + BankName[i * 2 + 1];
+                    if (FileEncryp == true)
+                    {
+                        TxStr = StringEncryp(TxStr);
+                    }
+                    sw.WriteLine(TxStr);
+                    progressBar1.Value = 100 * (i + MaxMemoryCh + 50) / (MaxMemoryCh + 63);
+                    Application.DoEvents();
+                }
+                for (int i = 0; i < 3; i++)
+                {
+                    TxStr = BankLinkName[i * 2] + BankLinkName[i * 2 + 1];
+                    if (FileEncryp == true)
+                    {
+                        TxStr = StringEncryp(TxStr);
+                    }
+                    sw.WriteLine(TxStr);
+                    progressBar1.Value = 100 * (i + MaxMemoryCh + 54) / (MaxMemoryCh + 63);
+                    Application.DoEvents();
+                }
+                for (int i = 0; i < 3; i++)
+                {
+                    TxStr = ScanLinkName[i * 2] + ScanLinkName[i * 2 + 1];
+                    if (FileEncryp == true)
+                    {
+                        TxStr = StringEncryp(TxStr);
+                    }
+                    sw.WriteLine(TxStr);
+                    progressBar1.Value = 100 * (i + MaxMemoryCh + 57) / (MaxMemoryCh + 63);
+                    Application.DoEvents();
+                }
+                TxStr = BankLinkData[0] + BankLinkData[1];
                 if (FileEncryp == true)
                 {
                     TxStr = StringEncryp(TxStr);
                 }
                 sw.WriteLine(TxStr);
-                // Progress is the line index over the total line count MaxMemoryCh + 63. The later
-                // loops add their starting offsets (MaxMemoryCh, +50, +54, +57, +60, +61), so the
-                // bar keeps rising. Example: the first scan line gives 100 * MaxMemoryCh /
-                // (MaxMemoryCh + 63).
-                progressBar1.Value = 100 * i / (MaxMemoryCh + 63);
+                progressBar1.Value = 100 * (0 + MaxMemoryCh + 60) / (MaxMemoryCh + 63);
                 Application.DoEvents();
-            }
-            for (int i = 0; i < 50; i++)
-            {
-                TxStr = ScanData[i];
-                if (FileEncryp == true)
+                for (int i = 0; i < 2; i++)
                 {
-                    TxStr = StringEncryp(TxStr);
+                    TxStr = ScanLinkData[i * 2] + ScanLinkData[i * 2 + 1];
+                    if (FileEncryp == true)
+                    {
+                        TxStr = StringEncryp(TxStr);
+                    }
+                    sw.WriteLine(TxStr);
+                    progressBar1.Value = 100 * (i + MaxMemoryCh + 61) / (MaxMemoryCh + 63);
+                    Application.DoEvents();
                 }
-                sw.WriteLine(TxStr);
-                progressBar1.Value = 100 * (i + MaxMemoryCh) / (MaxMemoryCh + 63);
-                Application.DoEvents();
             }
-            for (int i = 0; i < 4; i++)
+            finally
             {
-                // Two names go on each line: BankName 0 and 1 on the first line, up to 6 and 7 on
-                // the fourth.
-                TxStr = BankName[i * 2] + BankName[i * 2 + 1];
-                if (FileEncryp == true)
-                {
-                    TxStr = StringEncryp(TxStr);
-                }
-                sw.WriteLine(TxStr);
-                progressBar1.Value = 100 * (i + MaxMemoryCh + 50) / (MaxMemoryCh + 63);
-                Application.DoEvents();
+                // Also when a write fails (a full disk): the form is usable again and the file is
+                // released, and the file name below is not taken. Close comes last, since on a
+                // full disk its own flush fails too.
+                tabControl1.Enabled = true;
+                menuStrip1.Enabled = true;
+                panel1.Visible = false;
+                timer2.Enabled = false;
+                sw.Close();
             }
-            for (int i = 0; i < 3; i++)
-            {
-                TxStr = BankLinkName[i * 2] + BankLinkName[i * 2 + 1];
-                if (FileEncryp == true)
-                {
-                    TxStr = StringEncryp(TxStr);
-                }
-                sw.WriteLine(TxStr);
-                progressBar1.Value = 100 * (i + MaxMemoryCh + 54) / (MaxMemoryCh + 63);
-                Application.DoEvents();
-            }
-            for (int i = 0; i < 3; i++)
-            {
-                TxStr = ScanLinkName[i * 2] + ScanLinkName[i * 2 + 1];
-                if (FileEncryp == true)
-                {
-                    TxStr = StringEncryp(TxStr);
-                }
-                sw.WriteLine(TxStr);
-                progressBar1.Value = 100 * (i + MaxMemoryCh + 57) / (MaxMemoryCh + 63);
-                Application.DoEvents();
-            }
-            TxStr = BankLinkData[0] + BankLinkData[1];
-            if (FileEncryp == true)
-            {
-                TxStr = StringEncryp(TxStr);
-            }
-            sw.WriteLine(TxStr);
-            progressBar1.Value = 100 * (0 + MaxMemoryCh + 60) / (MaxMemoryCh + 63);
-            Application.DoEvents();
-            for (int i = 0; i < 2; i++)
-            {
-                TxStr = ScanLinkData[i * 2] + ScanLinkData[i * 2 + 1];
-                if (FileEncryp == true)
-                {
-                    TxStr = StringEncryp(TxStr);
-                }
-                sw.WriteLine(TxStr);
-                progressBar1.Value = 100 * (i + MaxMemoryCh + 61) / (MaxMemoryCh + 63);
-                Application.DoEvents();
-            }
-            sw.Close();
-            tabControl1.Enabled = true;
-            menuStrip1.Enabled = true;
-            panel1.Visible = false;
-            timer2.Enabled = false;
             // The form takes the new file name only after the writer has been closed.
             FileName = WriteFileName;
             DispFileName = System.IO.Path.GetFileNameWithoutExtension(FileName);
@@ -502,6 +511,7 @@ namespace DJ_X100EditTool
                 }
                 else if (Dgv == dataGridView3)
                 {
+                    ScanLinkBuffAdd();
                     for (int i = 0; i < MultiSelectWidth; i++)
                     {
                         ScanLinkDataCopy(i, MultiSelectStart);
@@ -648,7 +658,7 @@ namespace DJ_X100EditTool
                     ReadWrite = 200;
                     for (int j = 0; j < CopyMemCount; j++)
                     {
-                        RowAdd(dataGridView1, dataGridView1.CurrentRow.Index);
+                        RowAdd(dataGridView1, MultiSelectStart);
                         FreqData[MultiSelectStart] = CopyFreqData[j];
                         NameData[MultiSelectStart] = CopyNameData[j];
                         CommData[MultiSelectStart] = CopyCommData[j];
@@ -670,7 +680,7 @@ namespace DJ_X100EditTool
                     ReadWrite = 200;
                     for (int j = 0; j < CopyScanCount; j++)
                     {
-                        RowAdd(dataGridView2, dataGridView2.CurrentRow.Index);
+                        RowAdd(dataGridView2, MultiSelectStart);
                         ScanData[MultiSelectStart] = CopyScanData[j];
                         SetListData(MultiSelectStart);
                         MultiSelectStart++;
@@ -687,7 +697,7 @@ namespace DJ_X100EditTool
                     ReadWrite = 200;
                     for (int j = 0; j < CopyScanLinkCount; j++)
                     {
-                        RowAdd(dataGridView3, dataGridView3.CurrentRow.Index);
+                        RowAdd(dataGridView3, MultiSelectStart);
                         ScanLinkDataSet(MultiSelectStart, CopyScanLinkData[j]);
                         ScanLinkNameSet(MultiSelectStart, CopyScanLinkName[j]);
                         MultiSelectStart++;
@@ -704,7 +714,7 @@ namespace DJ_X100EditTool
                     ReadWrite = 200;
                     for (int j = 0; j < CopyBankLinkCount; j++)
                     {
-                        RowAdd(dataGridView4, dataGridView4.CurrentRow.Index);
+                        RowAdd(dataGridView4, MultiSelectStart);
                         BankLinkDataSet(MultiSelectStart, CopyBankLinkData[j]);
                         BankLinkNameSet(MultiSelectStart, CopyBankLinkName[j]);
                         MultiSelectStart++;

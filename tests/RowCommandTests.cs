@@ -111,6 +111,13 @@ public class RowCommandTests
             Assert.Equal(Blank, Sig(Tab, 2));
             Assert.Equal(Rec[1], Sig(Tab, 4));
 
+            // Rows 4-5 selected downwards, the current cell on the lower one: B goes in at row 4.
+            G.CurrentCell = G[0, 5];
+            G.ClearSelection();
+            G.Rows[4].Selected = G.Rows[5].Selected = true;
+            U.Menu("挿入V");
+            Assert.Equal(new[] { Rec[2], Rec[1], Rec[2] }, Enumerable.Range(4, 3).Select(i => Sig(Tab, i)));
+
             Assert.Equal(Count, G.RowCount);
             Assert.All(Enumerable.Range(0, Count), i => Assert.Equal((i + 1).ToString(Tab == 0 ? "D3" : "D2"), G[0, i].Value));
         }
@@ -176,6 +183,11 @@ public class RowCommandTests
             Assert.Equal(Before, G[1, 3].Value);
             U.Menu("元に戻す");
             Assert.Equal(Blank, Sig(Tab, 3));
+            U.Menu("元に戻す");
+            U.Select(G, 3, 1);
+            U.Menu("切り取りX");
+            U.Menu("元に戻す");
+            Assert.Equal(Rec, Sig(Tab, 3));
         }
     }
 }

@@ -20,6 +20,11 @@ public class ScanTests
             Assert.Equal("145.500000", G[1, 2].Value);
             Assert.Equal("146.000000", G[2, 2].Value);
             Assert.Equal("6027AC0880C8B308", Form1.ScanData[2].Substring(0, 16));
+            Ui.Type(G, 2, 2, "0");
+            Assert.Equal("145.500000", G[2, 2].Value);
+            Assert.Equal("6027AC086027AC08", Form1.ScanData[2].Substring(0, 16));
+            Ui.Type(G, 2, 3, "146");
+            Assert.Equal("80C8B30880C8B308" + Form1.DefaultScanData.Substring(16), Form1.ScanData[3]);
             Ui.Type(G, 1, 2, "0");
             Assert.All(Row(G, 2), v => Assert.Equal("", v));
             Assert.Equal(Form1.BlankScanData, Form1.ScanData[2]);
