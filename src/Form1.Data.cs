@@ -114,7 +114,7 @@ namespace DJ_X100EditTool
 		/// <summary>
 		/// One flag per ScanData entry. Both lengths must stay at 50.
 		/// </summary>
-		public static bool[] ScaneEnableList = new bool[50];
+		public static bool[] ScanEnableList = new bool[50];
 
 		private delegate void AddRxData(string data);
 		private delegate void ListTxData();

@@ -203,13 +203,13 @@ namespace DJ_X100EditTool
         }
 
         /// <summary>
-        /// ScaneEnableList[j] is true where scan program j is not empty.
+        /// ScanEnableList[j] is true where scan program j is not empty.
         /// </summary>
         private void ScanEnableSet()
         {
             for (int j = 0; j < 50; j++)
             {
-                ScaneEnableList[j] = ScanData[j].Substring(0, 8) != "FFFFFFFF";
+                ScanEnableList[j] = ScanData[j].Substring(0, 8) != "FFFFFFFF";
             }
         }
     }

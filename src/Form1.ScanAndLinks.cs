@@ -963,9 +963,9 @@ namespace DJ_X100EditTool
                         work2 = Convert.ToInt16(work1.Substring(work3 << 1, 2), 16);
                         // Program j sits in byte j>>3 (hex chars (j>>3)*2) at bit j&7. For
                         // example, program 10 is bit 2 of byte 1. Each bit is kept only while
-                        // ScaneEnableList[j] is true, that is while program j is not empty. Bits
+                        // ScanEnableList[j] is true, that is while program j is not empty. Bits
                         // 50-63 always end up cleared.
-                        bit[work3] = bit[work3] | (((work2 >> work4) & 1 & (ScaneEnableList[j] != true ? 0 : 1)) << work4);
+                        bit[work3] = bit[work3] | (((work2 >> work4) & 1 & (ScanEnableList[j] != true ? 0 : 1)) << work4);
                     }
                     work1 = "";
                     for (int j = 0; j < 8; j++)

@@ -26,8 +26,8 @@ namespace DJ_X100EditTool
             this.Row = Row;
             for (int j = 0; j < 50; j++)
             {
-                ScanCheck[j].Text = (j + 1).ToString("D2") + (Form1.ScaneEnableList[j] ? " " + Form1.ScanNameGet(j) : "");
-                ScanCheck[j].Enabled = Form1.ScaneEnableList[j];
+                ScanCheck[j].Text = (j + 1).ToString("D2") + (Form1.ScanEnableList[j] ? " " + Form1.ScanNameGet(j) : "");
+                ScanCheck[j].Enabled = Form1.ScanEnableList[j];
                 ScanCheck[j].Checked = Form1.MaskBit(Form1.ScanLinkDataGet(Row), j);
             }
         }
