@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
-using System.Runtime.CompilerServices;
 namespace DJ_X100EditTool
 {
     public partial class Form1 : System.Windows.Forms.Form
@@ -302,7 +301,7 @@ namespace DJ_X100EditTool
                         Form8 Form8 = new Form8();
                         Form8.ModeSet(e.RowIndex, true);
                         Form8.RxModSet(RxModType);
-                        Form8.ShowDialog((IWin32Window)this);
+                        Form8.ShowDialog(this);
                         Form8.Dispose();
                         // The mode chosen in the dialog is read back from ScanData chars 16-17 and
                         // shown from ModeList.
@@ -330,7 +329,7 @@ namespace DJ_X100EditTool
                     {
                         Form9 Form9 = new Form9();
                         Form9.StepSet(e.RowIndex, true);
-                        Form9.ShowDialog((IWin32Window)this);
+                        Form9.ShowDialog(this);
                         Form9.Dispose();
                         // The step chosen in the dialog is read back from ScanData chars 18-19 and
                         // shown from StepList.
@@ -415,7 +414,7 @@ namespace DJ_X100EditTool
                             {
                                 Form2.TabSet(ConfigTab[Mode], work1, e.RowIndex + 1000, RxModType);
                             }
-                            Form2.ShowDialog((IWin32Window)this);
+                            Form2.ShowDialog(this);
                             Form2.Dispose();
                             if (MultiSelectWidth > 1)
                             {
@@ -522,7 +521,7 @@ namespace DJ_X100EditTool
                         Form3 Form3 = new Form3();
                         Form3.BankLinkSet(e.RowIndex);
                         Form3.BankNameSet();
-                        Form3.ShowDialog((IWin32Window)this);
+                        Form3.ShowDialog(this);
                         Form3.Dispose();
                         if (MultiSelectWidth > 1)
                         {
@@ -570,7 +569,7 @@ namespace DJ_X100EditTool
                         // ScanEnableSet runs before the dialog opens.
                         ScanEnableSet();
                         Form5.NameCheckSet(e.RowIndex);
-                        Form5.ShowDialog((IWin32Window)this);
+                        Form5.ShowDialog(this);
                         Form5.Dispose();
                         if (MultiSelectWidth > 1)
                         {
@@ -608,7 +607,7 @@ namespace DJ_X100EditTool
         {
             Form6 Form6 = new Form6();
             Form6.Change = false;
-            Form6.ShowDialog((IWin32Window)this);
+            Form6.ShowDialog(this);
             Form6.Dispose();
 
             // Change is a plain field, so it can still be read after Dispose. When it is set,
@@ -693,7 +692,6 @@ namespace DJ_X100EditTool
                     {
                         BankLinkName[work5] = BankLinkName[work5].Substring(0, work6 << 5) + strHex + BankLinkName[work5].Substring((work6 + 1) << 5, BankLinkName[work5].Length - ((work6 + 1) << 5));
                     }
-                    strHex = "";
                 }
                 ReadWrite = 0;
             }
@@ -822,7 +820,6 @@ namespace DJ_X100EditTool
 
         public static string BankLinkDataGet(int Row)
         {
-            string work1;
             int work2;
             int work3;
             if (Row > -1)
@@ -831,12 +828,11 @@ namespace DJ_X100EditTool
                 // is element 1, chars 16-23. A negative row gives "".
                 work2 = Row >> 4;
                 work3 = Row - (work2 << 4);
-                work1 = BankLinkData[work2].Substring(work3 << 3, 8);
-                return (work1);
+                return BankLinkData[work2].Substring(work3 << 3, 8);
             }
             else
             {
-                return ("");
+                return "";
             }
         }
         public static void BankLinkDataSet(int Row, string DataStr)
@@ -871,11 +867,11 @@ namespace DJ_X100EditTool
                 // 64-95. A negative row gives "".
                 work1 = Row >> 2;
                 work2 = Row - (work1 << 2);
-                return (BankLinkName[work1].Substring(work2 << 5, 32));
+                return BankLinkName[work1].Substring(work2 << 5, 32);
             }
             else
             {
-                return ("");
+                return "";
             }
         }
         public static void BankLinkNameSet(int Row, string DataStr)
@@ -987,7 +983,6 @@ namespace DJ_X100EditTool
 
         public static string ScanLinkDataGet(int Row)
         {
-            string work1;
             int work2;
             int work3;
             if (Row > -1)
@@ -996,12 +991,11 @@ namespace DJ_X100EditTool
                 // program. For example, row 10 is element 1, chars 32-47. A negative row gives "".
                 work2 = Row >> 3;
                 work3 = Row - (work2 << 3);
-                work1 = ScanLinkData[work2].Substring(work3 << 4, 16);
-                return (work1);
+                return ScanLinkData[work2].Substring(work3 << 4, 16);
             }
             else
             {
-                return ("");
+                return "";
             }
         }
         public static void ScanLinkDataSet(int Row, string DataStr)
@@ -1052,11 +1046,11 @@ namespace DJ_X100EditTool
                 // Four names of 32 hex chars per element. A negative row gives "".
                 work1 = Row >> 2;
                 work2 = Row - (work1 << 2);
-                return (ScanLinkName[work1].Substring(work2 << 5, 32));
+                return ScanLinkName[work1].Substring(work2 << 5, 32);
             }
             else
             {
-                return ("");
+                return "";
             }
         }
         public static void ScanLinkNameSet(int Row, string DataStr)

@@ -4,7 +4,6 @@ using System.IO.Ports;
 using System.Text;
 using System.IO;
 using System.Windows.Forms;
-using DJ_X100EditTool;
 
 namespace DJ_X100EditTool
 {
@@ -350,11 +349,9 @@ namespace DJ_X100EditTool
         /// </summary>
         private void DataFileWrite(string DataFileName)
         {
-            String WriteFileName = DataFileName;
-
             // The file is written in Shift_JIS; a reader must decode with the same encoding or
             // text outside ASCII comes back altered.
-            StreamWriter sw = new StreamWriter(WriteFileName, false, Encoding.GetEncoding("SHIFT_JIS"));
+            StreamWriter sw = new StreamWriter(DataFileName, false, Encoding.GetEncoding("SHIFT_JIS"));
 
             try
             {
@@ -471,7 +468,7 @@ namespace DJ_X100EditTool
                 sw.Close();
             }
             // The form takes the new file name only after the writer has been closed.
-            FileName = WriteFileName;
+            FileName = DataFileName;
             DispFileName = System.IO.Path.GetFileNameWithoutExtension(FileName);
             DispEdited = "";
             TitleSet();
@@ -557,7 +554,7 @@ namespace DJ_X100EditTool
                     ReadWrite = 200;
                     for (int j = 0; j < CopyMemCount; j++)
                     {
-                        if (MultiSelectStart + j > 998)
+                        if (MultiSelectStart + j > MaxMemoryCh - 1)
                         {
                             break;
                         }
@@ -635,7 +632,7 @@ namespace DJ_X100EditTool
             // 995 to 998 and then selects the last row.
             if (i > 0)
             {
-                RowSelect(Dgv, (MultiSelectStart + i));
+                RowSelect(Dgv, MultiSelectStart + i);
             }
 
             MultiSelectStart = 0;
@@ -726,7 +723,7 @@ namespace DJ_X100EditTool
             if (i > 0)
             {
                 ListRenumber(Dgv);
-                RowSelect(Dgv, (MultiSelectStart));
+                RowSelect(Dgv, MultiSelectStart);
             }
 
             MultiSelectStart = 0;
@@ -934,7 +931,6 @@ namespace DJ_X100EditTool
         /// </summary>
         private void RowAdd(DataGridView Dgv, int Row)
         {
-            int j = Row;
             if (Dgv == dataGridView1)
             {
                 dataGridView1.Rows.Insert(Row, 1);
@@ -944,7 +940,7 @@ namespace DJ_X100EditTool
                 dataGridView1.Rows.RemoveAt(MaxMemoryCh);
                 // Runs from the end downward so that no entry is overwritten before it has been
                 // moved.
-                for (int i = (MaxMemoryCh - 1); i > j; i--)
+                for (int i = (MaxMemoryCh - 1); i > Row; i--)
                 {
                     FreqData[i] = FreqData[i - 1];
                     NameData[i] = NameData[i - 1];
@@ -957,7 +953,7 @@ namespace DJ_X100EditTool
             {
                 dataGridView2.Rows.Insert(Row, 1);
                 dataGridView2.Rows.RemoveAt(50);
-                for (int i = (50-1); i > j; i--)
+                for (int i = (50-1); i > Row; i--)
                 {
                     ScanData[i] = ScanData[i - 1];
                 }
@@ -967,7 +963,7 @@ namespace DJ_X100EditTool
             {
                 dataGridView3.Rows.Insert(Row, 1);
                 dataGridView3.Rows.RemoveAt(20);
-                for (int i = (20 - 1); i > j; i--)
+                for (int i = (20 - 1); i > Row; i--)
                 {
                     ScanLinkNameSet(i, ScanLinkNameGet(i - 1));
                     ScanLinkDataSet(i, ScanLinkDataGet(i - 1));
@@ -979,7 +975,7 @@ namespace DJ_X100EditTool
             {
                 dataGridView4.Rows.Insert(Row, 1);
                 dataGridView4.Rows.RemoveAt(20);
-                for (int i = (20 - 1); i > j; i--)
+                for (int i = (20 - 1); i > Row; i--)
                 {
                     BankLinkNameSet(i, BankLinkNameGet(i - 1));
                     BankLinkDataSet(i, BankLinkDataGet(i - 1));
